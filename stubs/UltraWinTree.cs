@@ -175,7 +175,6 @@ namespace Infragistics.Win.UltraWinTree
         public UltraTree()
         {
             DrawMode = TreeViewDrawMode.OwnerDrawText;
-            HideSelection = false;
             FullRowSelect = true;
         }
 
