@@ -436,10 +436,9 @@ namespace RefreshCrashTree
 		{
 			InitializeComponent();
             DoRefresh doRefresh = new DoRefresh(Refresher);
-            // EndInvoke blocks until Refresher returns, so the constructor finishes only after the
-            // tree has been filled.
-            IAsyncResult ar = doRefresh.BeginInvoke(null, null);
-            doRefresh.EndInvoke(ar);
+            // Refresher runs on the UI thread, so the constructor finishes only after the tree has
+            // been filled.
+            doRefresh();
 		}
         
         private UltraDataRow SetBOMRow(bool bReview, string sCode, string sDesc, UltraDataBand band)
@@ -643,18 +642,18 @@ namespace RefreshCrashTree
 
         private void OnRefresh(object sender, EventArgs e)
         {
-            // This runs the same blocking rebuild as the constructor.
+            // This runs the same rebuild on the UI thread as the constructor.
             DoRefresh doRefresh = new DoRefresh(Refresher);
-            IAsyncResult ar = doRefresh.BeginInvoke(null, null);
-            doRefresh.EndInvoke(ar);
+            doRefresh();
         }
 
         private void OnKeyUp(object sender, KeyEventArgs e)
         {
-            // Every key release rebuilds the tree, whatever the key, because e is not inspected.
+            // Only F5, as the menu item shows, rebuilds the tree: other keys keep the selection.
+            if (e.KeyCode != Keys.F5)
+                return;
             DoRefresh doRefresh = new DoRefresh(Refresher);
-            IAsyncResult ar = doRefresh.BeginInvoke(null, null);
-            doRefresh.EndInvoke(ar);
+            doRefresh();
         }
 
    }

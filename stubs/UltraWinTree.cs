@@ -170,7 +170,6 @@ namespace Infragistics.Win.UltraWinTree
     {
         private UltraDataSource dataSource;
         private bool expandAll;
-        private bool showPending;
 
         public UltraTree()
         {
@@ -258,15 +257,14 @@ namespace Infragistics.Win.UltraWinTree
         }
 
         /// <summary>
-        /// Form1 changes the nodes on a thread-pool thread while the UI thread waits for it, so the
-        /// TreeView's own nodes are made anew later on the UI thread: posted, never Invoked.
+        /// The TreeView's own nodes are made anew on each change once it has a handle, on the
+        /// calling thread, which must be the UI thread.
         /// </summary>
         internal void ShowNodes()
         {
-            if (IsHandleCreated && !showPending)
+            if (IsHandleCreated)
             {
-                showPending = true;
-                BeginInvoke(new MethodInvoker(MakeViewNodes));
+                MakeViewNodes();
             }
         }
 
@@ -278,7 +276,6 @@ namespace Infragistics.Win.UltraWinTree
 
         private void MakeViewNodes()
         {
-            showPending = false;
             BeginUpdate();
             base.Nodes.Clear();
             AddViewNodes(base.Nodes, Nodes);

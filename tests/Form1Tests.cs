@@ -61,6 +61,8 @@ namespace RefreshCrashTree.Tests
 
         private static Form1 Start()
         {
+            // Using a control from another thread than its own then throws, as under a debugger.
+            Control.CheckForIllegalCrossThreadCalls = true;
             Form1 form = new Form1();
             Assert.Empty(Field<UltraTree>(form, "ultraTree1").SelectedNodes);
             form.Show();
@@ -88,16 +90,26 @@ namespace RefreshCrashTree.Tests
             }
         }
 
+        private static void KeyUp(UltraTree tree, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] { new KeyEventArgs(key) });
+        }
+
         [Fact]
-        public void KeyReleaseInTheTreeReplacesTheRows()
+        public void F5ReleaseInTheTreeReplacesTheRowsAndOtherKeysKeepThem()
         {
             using (Form1 form = Start())
             {
                 List<UltraDataRow> before = AssertShown(form);
-                typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(Field<UltraTree>(form, "ultraTree1"), new object[] { new KeyEventArgs(Keys.A) });
+                UltraTree tree = Field<UltraTree>(form, "ultraTree1");
+                TreeNode bom = tree.TopNode.Nodes[0];
+                tree.SelectedNode = bom;
+                KeyUp(tree, Keys.Down);
+                Assert.Equal(before, AssertShown(form));
+                Assert.Equal(new[] { bom.Tag }, tree.SelectedNodes);
+                KeyUp(tree, Keys.F5);
                 Assert.Empty(AssertShown(form).Intersect(before));
-                Assert.Empty(Field<UltraTree>(form, "ultraTree1").SelectedNodes);
+                Assert.Empty(tree.SelectedNodes);
             }
         }
 
