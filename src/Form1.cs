@@ -435,10 +435,9 @@ namespace RefreshCrashTree
         public Form1()
 		{
 			InitializeComponent();
-            DoRefresh doRefresh = new DoRefresh(Refresher);
             // Refresher runs on the UI thread, so the constructor finishes only after the tree has
             // been filled.
-            doRefresh();
+            Refresher();
 		}
         
         private UltraDataRow SetBOMRow(bool bReview, string sCode, string sDesc, UltraDataBand band)
@@ -469,7 +468,6 @@ namespace RefreshCrashTree
             return row;
         }
 
-        private delegate void DoRefresh();
         private void Refresher()
         {
             ultraTree1.SelectedNodes.Clear();
@@ -643,8 +641,7 @@ namespace RefreshCrashTree
         private void OnRefresh(object sender, EventArgs e)
         {
             // This runs the same rebuild on the UI thread as the constructor.
-            DoRefresh doRefresh = new DoRefresh(Refresher);
-            doRefresh();
+            Refresher();
         }
 
         private void OnKeyUp(object sender, KeyEventArgs e)
@@ -652,8 +649,7 @@ namespace RefreshCrashTree
             // Only F5, as the menu item shows, rebuilds the tree: other keys keep the selection.
             if (e.KeyCode != Keys.F5)
                 return;
-            DoRefresh doRefresh = new DoRefresh(Refresher);
-            doRefresh();
+            Refresher();
         }
 
    }
