@@ -89,7 +89,7 @@ namespace RefreshCrashTree
             Infragistics.Win.UltraWinTree.UltraTreeNodeColumn ultraTreeNodeColumn18 = new Infragistics.Win.UltraWinTree.UltraTreeNodeColumn();
             Infragistics.Win.UltraWinTree.UltraTreeNodeColumn ultraTreeNodeColumn19 = new Infragistics.Win.UltraWinTree.UltraTreeNodeColumn();
             Infragistics.Win.UltraWinTree.UltraTreeColumnSet ultraTreeColumnSet6 = new Infragistics.Win.UltraWinTree.UltraTreeColumnSet();
-            Infragistics.Win.UltraWinTree.Override trueOverride = new Infragistics.Win.UltraWinTree.Override();
+            Infragistics.Win.UltraWinTree.Override treeOverride = new Infragistics.Win.UltraWinTree.Override();
             this.TreeDS = new Infragistics.Win.UltraWinDataSource.UltraDataSource(this.components);
             this.ultraTree1 = new Infragistics.Win.UltraWinTree.UltraTree();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -393,8 +393,8 @@ namespace RefreshCrashTree
             this.ultraTree1.Location = new System.Drawing.Point(0, 0);
             this.ultraTree1.Margin = new System.Windows.Forms.Padding(0);
             this.ultraTree1.Name = "ultraTree1";
-            trueOverride.SelectionType = Infragistics.Win.UltraWinTree.SelectType.Single;
-            this.ultraTree1.Override = trueOverride;
+            treeOverride.SelectionType = Infragistics.Win.UltraWinTree.SelectType.Single;
+            this.ultraTree1.Override = treeOverride;
             this.ultraTree1.Scrollable = Infragistics.Win.UltraWinTree.Scrollbar.Both;
             this.ultraTree1.Size = new System.Drawing.Size(730, 450);
             this.ultraTree1.TabIndex = 10;
@@ -481,9 +481,9 @@ namespace RefreshCrashTree
                 // to them.
                 TreeDS.Rows.Clear();
 
-                UltraDataRow bombRow = null;
+                UltraDataRow bomRow = null;
                 UltraDataRow matRow = null;
-                UltraDataRow matRow2 = null;
+                UltraDataRow childMatRow = null;
                 Random rnd = new Random();
                 for (int i = 0; i < 10; i++)
                 {
@@ -504,19 +504,19 @@ namespace RefreshCrashTree
                         case 0:
                         case 5:
                             {
-                                bombRow = SetBOMRow(rev, code, desc, TreeDS.Band);
+                                bomRow = SetBOMRow(rev, code, desc, TreeDS.Band);
                                 break;
                             }
                         case 1:
                         case 6:
                             {
-                                matRow = SetMaterialRow(rev, code, repl, desc, "Material", bombRow);
+                                matRow = SetMaterialRow(rev, code, repl, desc, "Material", bomRow);
                                 break;
                             }
                         case 2:
                         case 7:
                             {
-                                matRow2 = SetMaterialRow(rev, code, repl, desc, "ChildMaterial", matRow);
+                                childMatRow = SetMaterialRow(rev, code, repl, desc, "ChildMaterial", matRow);
                                 break;
                             }
                         case 3:
@@ -528,7 +528,7 @@ namespace RefreshCrashTree
                         case 4:
                         case 9:
                             {
-                                SetRSPLRow(code, desc, "ChildMaterialRSPL", matRow2);
+                                SetRSPLRow(code, desc, "ChildMaterialRSPL", childMatRow);
                                 break;
                             }
                     }
@@ -545,10 +545,10 @@ namespace RefreshCrashTree
 
             ultraTree1.DataSource = this.TreeDS;
 
-            foreach (UltraTreeNode q in ultraTree1.Nodes)
+            foreach (UltraTreeNode rootNode in ultraTree1.Nodes)
             {
-                q.Text = "BOMs - All Unique BOMs";
-                foreach (UltraTreeNode node in q.Nodes)
+                rootNode.Text = "BOMs - All Unique BOMs";
+                foreach (UltraTreeNode node in rootNode.Nodes)
                 {
                     node.Override.NodeAppearance.ForeColor = Color.Green;
                     // A single check editor instance is shared by every bool cell in the tree.
@@ -594,9 +594,9 @@ namespace RefreshCrashTree
                                 // its children is visible, so a node with no children ends up
                                 // hidden.
                                 bool bHide = true;
-                                foreach (UltraTreeNode back3 in node3.Nodes)
+                                foreach (UltraTreeNode childNode in node3.Nodes)
                                 {
-                                    if (back3.Visible)
+                                    if (childNode.Visible)
                                     {
                                         bHide = false;
                                         break;
