@@ -453,19 +453,14 @@ namespace RefreshCrashTree
             // Replaceable, Desc.
             object[] objRow = new object[] { bReview, sCode, bReplaceable, sDesc };
             // sTag must be a child band key of parentRow's band.
-            UltraDataRowsCollection col = parentRow.GetChildRows(sTag);
-            UltraDataRow row = col.Add(objRow);
-            return row;
+            return parentRow.GetChildRows(sTag).Add(objRow);
         }
 
         private UltraDataRow SetRSPLRow(string sCode, string sDesc, string sTag, UltraDataRow parentRow)
         {
             // Values must follow the RSPL band column order: Code, Desc.
             object[] objRow = new object[] { sCode, sDesc };
-            UltraDataRowsCollection col = parentRow.GetChildRows(sTag);
-            UltraDataRow row = col.Add(objRow);
-
-            return row;
+            return parentRow.GetChildRows(sTag).Add(objRow);
         }
 
         private void Refresher()
@@ -489,8 +484,7 @@ namespace RefreshCrashTree
                 {
                     // Codes are random non-negative ints as text, such as "1804289383", so two
                     // rows may share a code.
-                    int rndNum = rnd.Next();
-                    string code = rndNum.ToString();
+                    string code = rnd.Next().ToString();
                     bool rev = false;
                     bool repl = false;
                     string desc = "Desc " + i.ToString();
