@@ -435,8 +435,6 @@ namespace RefreshCrashTree
         public Form1()
 		{
 			InitializeComponent();
-            // Refresher runs on the UI thread, so the constructor finishes only after the tree has
-            // been filled.
             Refresher();
 		}
         
@@ -634,7 +632,6 @@ namespace RefreshCrashTree
 
         private void OnRefresh(object sender, EventArgs e)
         {
-            // This runs the same rebuild on the UI thread as the constructor.
             Refresher();
         }
 
